@@ -19,11 +19,13 @@ public class HeyzapAdsManager : MonoBehaviour {
 
 	public void Start(){
 		
-		// The SDK starts before any fetch; the interstitial is fetched right away so one can be
-		// ready for the first ShowInterstitial.
+		// The SDK starts before any fetch; the interstitial, rewarded video and video are fetched
+		// right away so one of each can be ready for the first show.
 		HeyzapAds.Start ("YOUR_PUBLISHER_ID", 0);
 		
 		RequestInterstitial();
+		RequestIncentivizedVideo();
+		RequestVideo();
 		
 	}
 
@@ -78,6 +80,8 @@ public class HeyzapAdsManager : MonoBehaviour {
 	}
 	
 	public void ShowBanner(){
+
+		RequestBanner();
 
 	}
 	
