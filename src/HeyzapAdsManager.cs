@@ -7,7 +7,7 @@ using Heyzap;
 
 public class HeyzapAdsManager : MonoBehaviour {
 
-	#region Singlton
+	#region Singleton
 
 	public static HeyzapAdsManager Instance;
 	
